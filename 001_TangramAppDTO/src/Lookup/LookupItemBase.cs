@@ -1,0 +1,18 @@
+#nullable enable
+namespace TangramAppDTO.Lookup
+{
+
+    public class LookupItemBase
+    {
+        /// <summary>
+        /// Parameter names match the properties so JSON deserialization can bind them.
+        /// </summary>
+        public LookupItemBase(string Id, string Name)
+        {
+            this.Id = Id;
+            this.Name = Name;
+        }
+
+        public string Id { get; init; }
+        public string Name { get; init; }
+    }}

@@ -1,0 +1,29 @@
+namespace TangramLib.dbmodel {
+#pragma warning disable CS0108
+#pragma warning disable CS8618
+#pragma warning disable CS1591
+
+/// <summary>
+/// The class name is used as the table name by Sql. neaktivna is non-nullable and always sent.
+/// </summary>
+public class APPROLEH : IDTO {
+  public String? xx;
+  public String? nazov;
+  public Boolean neaktivna;
+  public int? xc;
+  public String? xio;
+  public DateTime? xid;
+  public String? xuo;
+  public DateTime? xud;
+
+  /// <summary>
+  /// Cuts strings to column length, e.g. nazov to 60.
+  /// </summary>
+  public void Normalize() {
+    if (this.xx?.Length > 30) this.xx = this.xx.Substring(0, 30);
+    if (this.nazov?.Length > 60) this.nazov = this.nazov.Substring(0, 60);
+    if (this.xio?.Length > 30) this.xio = this.xio.Substring(0, 30);
+    if (this.xuo?.Length > 30) this.xuo = this.xuo.Substring(0, 30);
+  }
+}
+}

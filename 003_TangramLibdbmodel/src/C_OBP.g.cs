@@ -1,0 +1,46 @@
+using System;
+
+namespace TangramLib.dbmodel;
+
+public class C_OBP: IDTO
+{
+    public string xx;
+
+    public string nazov;
+
+    public string text;
+
+    public string rezerv;
+
+    public bool f_doplnpc;
+
+    public bool f_zavazna;
+
+    public bool f_obaly;
+
+    public bool f_vyradpt;
+
+    public int? termindni;
+
+    public bool neaktivna;
+
+    public int? xc;
+
+    public string xio;
+
+    public DateTime? xid;
+
+    public string xuo;
+
+    public DateTime? xud;
+
+    public void Normalize()
+    {
+        if (xx != null && xx.Length > 6) xx = xx.Substring(0, 6);
+        if (nazov != null && nazov.Length > 40) nazov = nazov.Substring(0, 40);
+        if (text != null && text.Length > 6) text = text.Substring(0, 6);
+        if (rezerv != null && rezerv.Length > 1) rezerv = rezerv.Substring(0, 1);
+        if (xio != null && xio.Length > 30) xio = xio.Substring(0, 30);
+        if (xuo != null && xuo.Length > 30) xuo = xuo.Substring(0, 30);
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using TangramLib;
+namespace TangramLib.dbmodel
+{
+    /// <summary>
+    /// Normalize caps xx at 6 and nazov at 40 characters, leaving neaktivna and the dates
+    /// untouched.
+    /// </summary>
+    public class C_TOVUCT : IDTO
+    {
+        public string? xx;
+        public string? nazov;
+        public bool neaktivna;
+        public int? xc;
+        public string? xio;
+        public DateTime? xid;
+        public string? xuo;
+        public DateTime? xud;
+
+        /// <summary>
+        /// Skráti textové polia na maximálnu dĺžku.
+        /// Používa Substring namiesto Left/Right.
+        /// </summary>
+        public void Normalize()
+        {
+            // A 6-character xx passes unchanged; only 7 or more characters are cut.
+            if (xx != null && xx.Length > 6) { xx = xx.Substring(0, 6); }
+            if (nazov != null && nazov.Length > 40) { nazov = nazov.Substring(0, 40); }
+            if (xio != null && xio.Length > 30) { xio = xio.Substring(0, 30); }
+            if (xuo != null && xuo.Length > 30) { xuo = xuo.Substring(0, 30); }
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+
+namespace TangramLib.dbmodel
+{
+    /// <summary>
+    /// The pr_ address limits are the same in SPED_DPD, SPED_GEIS and SPED_PPL, and so are
+    /// referencia, vs and the notes in those that have them. They differ in SPED_PALEXP, so values
+    /// can be copied between the first four without further loss.
+    /// </summary>
+    public class SPED_123K : IDTO
+    {
+        public string xx;
+        public int? xc;
+        public string xio;
+        public DateTime? xid;
+        public string xuo;
+        public DateTime? xud;
+        /// <summary>
+        /// exp_cdok is a nullable long and is never checked or changed.
+        /// </summary>
+        public long? exp_cdok;
+        public string pr_nazov;
+        public string pr_stat;
+        public string pr_mesto;
+        public string pr_ulica;
+        public string pr_psc;
+        public string pr_osoba;
+        public string pr_email;
+        public string pr_tel;
+        public DateOnly? datum;
+        public string referencia;
+        /// <summary>
+        /// exw, cod and flg_sent are plain bools; a new record has them false.
+        /// </summary>
+        public bool exw;
+        public bool cod;
+        public decimal? hodnota;
+        public string vs;
+        public decimal? hmotnost;
+        public decimal? objem;
+        public int? pocet;
+        public string popis_tovaru;
+        public string druh_obalu;
+        public string pozn_prijemca;
+        public string pozn_vodic;
+        public string typ_zasielky;
+        public string origxx;
+        public bool flg_sent;
+        public string firma;
+        public string pobocka;
+        public string favxx;
+
+        public void Normalize()
+        {
+            if (xx != null && xx.Length > 16) { xx = xx.Substring(0, 16); }
+            if (xio != null && xio.Length > 30) { xio = xio.Substring(0, 30); }
+            if (xuo != null && xuo.Length > 30) { xuo = xuo.Substring(0, 30); }
+            if (pr_nazov != null && pr_nazov.Length > 50) { pr_nazov = pr_nazov.Substring(0, 50); }
+            // pr_stat keeps two characters, so "ABC" becomes "AB".
+            if (pr_stat != null && pr_stat.Length > 2) { pr_stat = pr_stat.Substring(0, 2); }
+            if (pr_mesto != null && pr_mesto.Length > 50) { pr_mesto = pr_mesto.Substring(0, 50); }
+            if (pr_ulica != null && pr_ulica.Length > 50) { pr_ulica = pr_ulica.Substring(0, 50); }
+            if (pr_psc != null && pr_psc.Length > 10) { pr_psc = pr_psc.Substring(0, 10); }
+            if (pr_osoba != null && pr_osoba.Length > 50) { pr_osoba = pr_osoba.Substring(0, 50); }
+            if (pr_email != null && pr_email.Length > 50) { pr_email = pr_email.Substring(0, 50); }
+            if (pr_tel != null && pr_tel.Length > 20) { pr_tel = pr_tel.Substring(0, 20); }
+            if (referencia != null && referencia.Length > 20) { referencia = referencia.Substring(0, 20); }
+            if (vs != null && vs.Length > 50) { vs = vs.Substring(0, 50); }
+            if (popis_tovaru != null && popis_tovaru.Length > 100) { popis_tovaru = popis_tovaru.Substring(0, 100); }
+            if (druh_obalu != null && druh_obalu.Length > 2) { druh_obalu = druh_obalu.Substring(0, 2); }
+            // Both notes are capped at 103 characters. A 150-character note keeps its first 103.
+            if (pozn_prijemca != null && pozn_prijemca.Length > 103) { pozn_prijemca = pozn_prijemca.Substring(0, 103); }
+            if (pozn_vodic != null && pozn_vodic.Length > 103) { pozn_vodic = pozn_vodic.Substring(0, 103); }
+            // typ_zasielky keeps one character here but three in SPED_DPD and SPED_GEIS.
+            if (typ_zasielky != null && typ_zasielky.Length > 1) { typ_zasielky = typ_zasielky.Substring(0, 1); }
+            if (origxx != null && origxx.Length > 16) { origxx = origxx.Substring(0, 16); }
+            if (firma != null && firma.Length > 10) { firma = firma.Substring(0, 10); }
+            if (pobocka != null && pobocka.Length > 6) { pobocka = pobocka.Substring(0, 6); }
+            if (favxx != null && favxx.Length > 16) { favxx = favxx.Substring(0, 16); }
+        }
+    }
+}

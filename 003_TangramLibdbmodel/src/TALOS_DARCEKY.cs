@@ -1,0 +1,29 @@
+using System;
+
+namespace TangramLib.dbmodel
+{
+    public class TALOS_DARCEKY : IDTO
+    {
+        public string xx;
+        public string nazov;
+        public decimal? cena;
+        public DateOnly? datz;
+        public DateOnly? datk;
+        public int? xc;
+        public string xio;
+        public DateTime? xid;
+        public string xuo;
+        public DateTime? xud;
+
+        /// <summary>
+        /// Only xx, nazov, xio and xuo are trimmed; cena, datz and datk are unchanged.
+        /// </summary>
+        public void Normalize()
+        {
+            if (xx != null && xx.Length > 20) xx = xx.Substring(0, 20);
+            if (nazov != null && nazov.Length > 60) nazov = nazov.Substring(0, 60);
+            if (xio != null && xio.Length > 30) xio = xio.Substring(0, 30);
+            if (xuo != null && xuo.Length > 30) xuo = xuo.Substring(0, 30);
+        }
+    }
+}

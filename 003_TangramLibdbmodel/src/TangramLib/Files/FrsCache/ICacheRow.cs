@@ -1,0 +1,7 @@
+namespace TangramLib.Files.FrsCache
+{
+    public interface ICacheRow
+    {
+        public int Rownum { get; set; }
+    }
+}

@@ -22,6 +22,7 @@ namespace TangramAppDTO.Configuration
         public string EfaPsw { get; set; }
         /// <summary>
         /// Klasifikace EFA dokladu takove jako Faktura normal, Faktura zalohova, Dobropis, Vrubopis, atd
+        /// Nothing here ties these values to an Id in the matching Lookup list.
         /// </summary>
         public string EfaDruhFaktura { get; set; }
         /// <summary>
@@ -38,6 +39,7 @@ namespace TangramAppDTO.Configuration
         public string EfaDruhZaloha { get; set; }
         /// <summary>
         /// Dostupne agendove systemy EFA
+        /// These lists have no initializer, so they stay null until assigned.
         /// </summary>
         public List<LookupItemBase> Agents { get; set; }
         /// <summary>
@@ -58,5 +60,7 @@ namespace TangramAppDTO.Configuration
         /// Dostupne druhy EFA dokladu takove jako Faktura normal, Faktura zalohova, Dobropis, Vrubopis, atd
         /// </summary>
         public List<LookupItemBase> LookupDruhZaloha { get; set; }
+
+        public override string ToString() => $"E-faktura agent={EfaAgent} login={EfaLogin} psw={EfaPsw}";
     }
 }

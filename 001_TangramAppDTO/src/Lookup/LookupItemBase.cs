@@ -15,4 +15,10 @@ namespace TangramAppDTO.Lookup
 
         public string Id { get; init; }
         public string Name { get; init; }
+
+        /// <summary>
+        /// Concatenation turns a null Id or Name into an empty string, so Id "7" and Name "X" give "(7)
+        /// X".
+        /// </summary>
+        public override string ToString() => "(" + Id + ") " + Name;
     }}

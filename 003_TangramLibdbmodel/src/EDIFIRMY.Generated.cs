@@ -1,5 +1,4 @@
 #nullable enable
-using TangramLib.Tables.Model;
 
 
 namespace TangramLib.dbmodel;

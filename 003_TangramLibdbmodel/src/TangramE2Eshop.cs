@@ -1,5 +1,4 @@
 using System;
-using TangramLib.utils;
 
 namespace TangramLib.dbmodel
 {

@@ -3,7 +3,6 @@ using System;
 
 using TangramLib.core;
 using Oracle.ManagedDataAccess.Client;
-using TangramLib.halper;
 
 
 #nullable enable

@@ -1,4 +1,3 @@
-using Tangram.ORM;
 
 namespace TangramLib.dbmodel;
 

@@ -1,4 +1,6 @@
 using System;
+using TangramLib.core;
+using TangramLib.db;
 using TangramLib.dbmodel;
 
 namespace TangramLib.authentication
@@ -10,7 +12,7 @@ namespace TangramLib.authentication
         public static bool Authenticate(String login, String password) {
             System.Console.Write($"Authenticate {login} ");
 
-            var user = new C_ZAM();
+            var user = Cmd.ReadRowsAsync<C_ZAM>("SELECT * FROM C_ZAM WHERE login=:login", new Map { ["login"] = login }, 1).Result.FirstOrDefault();
             
             if (user == null) {
                     System.Console.WriteLine("User not found");

@@ -21,7 +21,7 @@ namespace TangramLib.core
         // STRING
         // =========================
 
-        public static string ToText(object? value)
+        public static string ToText(this object? value)
         {
             return value switch
             {
@@ -85,7 +85,7 @@ namespace TangramLib.core
         // INT
         // =========================
 
-        public static int? ToIntOrNull(object? value)
+        public static int? ToIntOrNull(this object? value)
         {
             return value switch
             {
@@ -101,7 +101,7 @@ namespace TangramLib.core
             };
         }
 
-        public static int ToInt(object? value, int defaultValue = 0)
+        public static int ToInt(this object? value, int defaultValue = 0)
         {
             return ToIntOrNull(value) ?? defaultValue;
         }
@@ -110,7 +110,7 @@ namespace TangramLib.core
         // LONG
         // =========================
 
-        public static long? ToLongOrNull(object? value)
+        public static long? ToLongOrNull(this object? value)
         {
             return value switch
             {
@@ -126,7 +126,7 @@ namespace TangramLib.core
             };
         }
 
-        public static long ToLong(object? value, long defaultValue = 0)
+        public static long ToLong(this object? value, long defaultValue = 0)
         {
             return ToLongOrNull(value) ?? defaultValue;
         }
@@ -151,7 +151,7 @@ namespace TangramLib.core
             };
         }
 
-        public static decimal ToDecimal(object? value, decimal defaultValue = 0)
+        public static decimal ToDecimal(this object? value, decimal defaultValue = 0)
         {
             return ToDecimalOrNull(value) ?? defaultValue;
         }
@@ -167,7 +167,7 @@ namespace TangramLib.core
         // BOOLEAN
         // =========================
 
-        public static bool ToBoolean(object? value)
+        public static bool ToBoolean(this object? value)
         {
             return value switch
             {
@@ -186,7 +186,7 @@ namespace TangramLib.core
             return DateOnly.FromDateTime(DateTime.Now); // local time, not UtcNow
         }
 
-        public static DateOnly? ToDateOnlyOrNull(object? value)
+        public static DateOnly? ToDateOnlyOrNull(this object? value)
         {
             return value switch
             {
@@ -199,7 +199,7 @@ namespace TangramLib.core
             };
         }
 
-        public static DateOnly ToDateOnly(object? value, DateOnly defaultValue = default)
+        public static DateOnly ToDateOnly(this object? value, DateOnly defaultValue = default)
         {
             return ToDateOnlyOrNull(value) ?? defaultValue;
         }
@@ -217,7 +217,7 @@ namespace TangramLib.core
             };
         }
 
-        public static DateTime ToDateTime(object? value, DateTime defaultValue = default)
+        public static DateTime ToDateTime(this object? value, DateTime defaultValue = default)
         {
             return ToDateTimeOrNull(value) ?? defaultValue;
         }
@@ -282,7 +282,7 @@ namespace TangramLib.core
         //
 
         // SQL string formater
-        public static string ToSql(object? value)
+        public static string ToSql(this object? value)
         {
             switch (value)
             {
@@ -321,7 +321,7 @@ namespace TangramLib.core
             }
         }
 
-        public static string Quote(string? value) 
+        public static string Quote(this string? value) 
         {
             if (value == null)
                 return "''";

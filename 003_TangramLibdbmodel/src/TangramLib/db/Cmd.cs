@@ -183,7 +183,7 @@ public static class Cmd
 	{
 		await using SqlCommand cmd = await SqlCommand.CreateAsync(query, parameters);
 		await using var oracleDataReader = await cmd.ExecuteReaderAsync();
-		using FrsCache.CacheWriter writer = new FrsCache.CacheWriter(cacheId);
+		using Files.FrsCache.CacheWriter writer = new Files.FrsCache.CacheWriter(cacheId);
 		int count = 0;
 		while (await oracleDataReader.ReadAsync())
 		{

@@ -243,7 +243,7 @@ namespace TangramLib.db
       await using SqlCmd cmd = new SqlCmd(_con!, query, parameters);
       await using OracleDataReader reader = await cmd.ExecuteReaderAsync();
 
-      using FrsCache.CacheWriter cacheWriter = new FrsCache.CacheWriter(cacheId);
+      using Files.FrsCache.CacheWriter cacheWriter = new Files.FrsCache.CacheWriter(cacheId);
 
       int count = 0;
       while (await reader.ReadAsync())

@@ -79,8 +79,8 @@ public static class Program
             System.Reflection.Assembly.GetExecutingAssembly(),
             "wwwroot");
 
-        app.UseExceptionHandler();
         app.UseDeveloperExceptionPage();
+        app.UseExceptionHandler();
         app.UseStatusCodePages();
         app.UseStaticFiles(new StaticFileOptions
         {

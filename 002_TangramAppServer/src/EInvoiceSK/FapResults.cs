@@ -11,7 +11,7 @@ internal class SapiDocumentListResponse
     /// List of documents returned by the API
     /// </summary>
     [JsonPropertyName("documents")]
-    public List<SapiDocumentItem>? Documents { get; set; }
+    public List<DocumentMetadata>? Documents { get; set; }
 
     /// <summary>
     /// Next page will be returned by other Token filter
@@ -23,7 +23,7 @@ internal class SapiDocumentListResponse
 /// <summary>
 /// Client response data with basic information about invoice documents
 /// </summary>
-internal class SapiDocumentItem
+public class DocumentMetadata
 {
     /// <summary>
     /// Unique identifier for the document
@@ -84,4 +84,9 @@ internal class SapiDocumentItem
     /// </summary>
     [JsonPropertyName("receiverAddress")]
     public string? ReceiverAddress { get; set; }
+
+    /// <summary>
+    /// For the log: id, sender, creation time and status
+    /// </summary>
+    public override string ToString() => $"{DocumentId} od {SenderParticipantId}, vytvorený {CreationDateTime}, stav {Status}";
 }

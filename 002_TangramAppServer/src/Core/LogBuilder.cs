@@ -1,0 +1,28 @@
+using System.Text;
+
+namespace TangramAppServer.Core;
+
+/// <summary>
+/// Collects the lines of one processing run for the log and the caller.
+/// </summary>
+public class LogBuilder
+{
+    private readonly StringBuilder _sb = new();
+
+    public void Add(string text)
+    {
+        _sb.AppendLine(text);
+    }
+
+    public void AddWithTime(string text)
+    {
+        _sb.AppendLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + text);
+    }
+
+    public void NewLine()
+    {
+        _sb.AppendLine();
+    }
+
+    public override string ToString() => _sb.ToString();
+}

@@ -54,6 +54,18 @@ public static class Database
         await sql.ExecuteAsync(statement, data);
     }
 
+    public static async Task<Map> Row(string? schema, string query, Map? data = null)
+    {
+        using var sql = new Sql(schema);
+        return (await sql.ReadRowAsync(query, data))!;
+    }
+
+    public static async Task<List<Map>> Rows(string? schema, string query, Map? data = null)
+    {
+        using var sql = new Sql(schema);
+        return await sql.ReadRowsAsync(query, data);
+    }
+
     public static async Task Insert<T>(string? schema, params T[] rows)
     {
         using var sql = new Sql(schema);

@@ -26,9 +26,7 @@ public sealed class SapiServerProcess : IDisposable
         _process = Process.Start(new ProcessStartInfo("dotnet", [dll.FullName, "--urls", $"http://127.0.0.1:{port}", "--Sapi:PageSize=2"])
         {
             WorkingDirectory = dll.DirectoryName,
-            RedirectStandardOutput = true,
         })!;
-        var started = _process.StandardOutput.ReadLineAsync();
         using var client = new HttpClient();
         for (int i = 0; i < 100; i++)
         {
@@ -42,7 +40,7 @@ public sealed class SapiServerProcess : IDisposable
                 Thread.Sleep(100);
             }
         }
-        throw new Exception("SapiServer did not start: " + started.Result);
+        throw new Exception("SapiServer did not start on " + Url);
     }
 
     public void Dispose()

@@ -49,7 +49,8 @@ public class TangramLibTests
         doc.Payment.Iban = "SK3112000000198742637541";
         doc.Payment.Bic = "TATRSKBX";
 
-        var code = ConsoleCapture.Run(() => Console.Write(PayBySquareGenerator.GenerateString(doc))).Split('\n').Last();
+        var code = "";
+        ConsoleCapture.Run(() => code = PayBySquareGenerator.GenerateString(doc));
 
         var bytes = FromBase32Hex(code);
         Assert.Equal(0, bytes[0]);

@@ -41,7 +41,7 @@ public class FileLoggerProvider(FileLoggingOptions options) : ILoggerProvider
 
     private void Write(string line)
     {
-        var filename = Path.Combine(options.Folder, options.FilePrefix + DateTime.Now.ToString("yyyyMMdd") + ".log");
+        var filename = Path.Combine(options.Folder, options.FilePrefix + DateTime.Now.ToString(TangramLib.core.Values.FMT_DATE_DATA) + ".log");
         lock (_lock)
         {
             Directory.CreateDirectory(options.Folder);

@@ -1,4 +1,5 @@
 using System.Text;
+using TangramLib.core;
 
 namespace TangramAppServer.Core;
 
@@ -16,7 +17,7 @@ public class LogBuilder
 
     public void AddWithTime(string text)
     {
-        _sb.AppendLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + text);
+        _sb.AppendLine(DateTime.Now.ToString(Values.FMT_DATETIME_ISO) + " " + text);
     }
 
     public void NewLine()

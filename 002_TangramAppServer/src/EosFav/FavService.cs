@@ -43,7 +43,7 @@ public class FavService(string? schema = null)
         await sql.FindByIdAsync(m.Dfv, m.Head.df);
         await sql.FindByIdAsync(m.Fin, m.Head.c_kodbuctu);
         if (m.Dfv.footer != null)
-            m.FooterText = await sql.FindStringAsync("SELECT text FROM C_TEXT WHERE xx=:xx", new Map { { "xx", m.Dfv.footer } }) ?? string.Empty;
+            m.FooterText = await sql.FindStringAsync("SELECT text FROM C_TEXT WHERE xx=:xx", new Map { { "xx", m.Dfv.footer } });
 
         m.Dph = await sql.ReadRowsAsync<FavDphModel>(
             "SELECT r.*, f.df AS favxxdf, f.faktc AS favxxfaktc, f.d_zauct AS favxxdzauct FROM FAVROZUCT r LEFT JOIN FAV f ON f.xx=r.favxx WHERE r.xh=:xh ORDER BY r.xn", key);

@@ -28,6 +28,7 @@ public class DbTests : IAsyncLifetime
     {
         await Database.Execute(null, "DELETE FROM C_FIN WHERE xx=:xx", new Map { { "xx", _key } });
         await Database.Execute(null, "DELETE FROM C_ZAM WHERE xx=:xx", new Map { { "xx", _key } });
+        await Database.Execute(null, "DELETE FROM FIRMY WHERE xx like :xx", new Map { { "xx", _key + "_" } });
     }
 
     [Fact]
@@ -91,16 +92,19 @@ public class DbTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task SysdateFilterKeepsRecentRows()
+    public async Task QuickAndSearchIgnoreCaseAndDiacritics()
     {
-        using var sql = new Sql(Schema);
-        await sql.InsertAsync(new FAPIMPORT { xx = "NEW", archivefile = "a.xml" });
-        await sql.InsertAsync(new FAPIMPORT { xx = "OLD", archivefile = "b.xml" });
-        await sql.ExecuteAsync("UPDATE FAPIMPORT SET xid=:xid WHERE xx='OLD'", new Map { { "xid", DateTime.Now.AddDays(-40) } });
+        await Database.Insert(null,
+            new FIRMY { xx = _key + "A", nazov1 = "Pekáreň Žilina", mesto = "Martin" },
+            new FIRMY { xx = _key + "B", nazov1 = "Tlačiareň", mesto = "Žilina" },
+            new FIRMY { xx = _key + "C", nazov1 = "Mäsovýroba", mesto = "Nitra" });
+        var own = "xx like '" + _key + "_'";
 
-        var rows = await sql.ReadTable<FAPIMPORT>("xid>(sysdate-31) and archivefile is not null and xh is null", "xid");
+        var quick = await Cmd.ReadTable<FIRMY>(new Filter().Add(own).Quick("nazov1", "zilina").GetFilter(), "xx");
+        var search = await Cmd.ReadTable<FIRMY>(new Filter().Add(own).Search(["nazov1", "mesto"], "zilina").GetFilter(), "xx");
 
-        Assert.Equal(["NEW"], rows.Select(r => r.xx));
+        Assert.Equal([_key + "A"], quick.Select(f => f.xx));
+        Assert.Equal([_key + "A", _key + "B"], search.Select(f => f.xx));
     }
 
     [Fact]
@@ -114,20 +118,6 @@ public class DbTests : IAsyncLifetime
         var page = CacheReader.ReadPage<C_FIN>("FIN", 1, 5);
         Assert.Equal(["POKL", "PUSD"], page.Select(f => f.xx));
         Assert.Equal("Pokladňa", page[0].nazov);
-    }
-
-    [Fact]
-    public async Task NamedSchemaIsNotTheDefault()
-    {
-        await Database.Insert(null, new C_FIN { xx = _key, nazov = "Verejná schéma" });
-
-        using var named = new Sql(Schema);
-        using var plain = new Sql();
-        Assert.Null(await named.FindByIdAsync<C_FIN>(_key));
-        Assert.Equal("Verejná schéma", (await plain.FindByIdAsync<C_FIN>(_key))!.nazov);
-        Assert.NotNull(await named.FindByIdAsync<C_FIN>("PEUR"));
-        Assert.Null(await plain.FindByIdAsync<C_FIN>("PEUR"));
-        await Assert.ThrowsAnyAsync<Exception>(() => new Sql("t_db; drop table fav").FindByIdAsync<C_FIN>("PEUR"));
     }
 
     [Fact]

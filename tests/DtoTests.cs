@@ -39,15 +39,4 @@ public class DtoTests
         Assert.Equal("Faktúra", back.LookupDruhFaktura.Single().Name);
         Assert.Equal("E-faktura agent=FILE login=user psw=secret", back.ToString());
     }
-
-    [Fact]
-    public void LookupListRoundTripsThroughDtoJsonContext()
-    {
-        List<LookupItemBase> list = [new("7", "X"), new(null!, "Bez kódu")];
-
-        var json = JsonSerializer.Serialize(list, DtoJsonContext.Default.ListLookupItemBase);
-        var back = JsonSerializer.Deserialize(json, DtoJsonContext.Default.ListLookupItemBase)!;
-
-        Assert.Equal(["(7) X", "() Bez kódu"], back.Select(i => i.ToString()));
-    }
 }

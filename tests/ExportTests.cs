@@ -1,4 +1,6 @@
 using System.Net;
+using System.Xml.Linq;
+using TangramLib.core;
 using TangramAppServer.EInvoiceSK;
 using TangramLib.dbmodel;
 using UglyToad.PdfPig;
@@ -27,7 +29,8 @@ public class ExportTests(ServerFactory factory)
             new SKLADH { xx = "DL2", druhdok = "DL", cdok = 102, datum = Seed.Today, firma = "ODB1" });
         await Database.Insert(schema,
             new SKLADR { xx = "R1", xh = "DL1", xn = 1, kod = "JAB", mnv = 20, cm_cenn = 4, cm_bdph = 4, cm_suma = 80, sadzba_dph = 23, flg_dph = "A", kategoria = "O" },
-            new SKLADR { xx = "R2", xh = "DL2", xn = 1, kod = "MLI", mnv = 10, cm_cenn = 2, cm_bdph = 2, cm_suma = 20, sadzba_dph = 5, flg_dph = "A" });
+            new SKLADR { xx = "R2", xh = "DL2", xn = 1, kod = "MLI", mnv = 10, cm_cenn = 2, cm_bdph = 2, cm_suma = 20, sadzba_dph = 5, flg_dph = "A" },
+            new SKLADR { xx = "R3", xh = "DL2", xn = 2, kod = "MLI", mnv = 3, cm_cenn = -5, cm_bdph = -5, cm_suma = -15, sadzba_dph = 5, flg_dph = "A" });
         await Database.Insert(schema,
             new TOVARY { xx = "JAB", nazov = "Jablká Idared", mj = "KG", ean = "8581234567890", povod = "SK" },
             new TOVARY { xx = "MLI", nazov = "Mlieko 1 l", mj = "KS" });
@@ -41,12 +44,20 @@ public class ExportTests(ServerFactory factory)
     public async Task ExportWritesUblInvoicesToArchiveAndFolder()
     {
         var seed = await CreateWithInvoices("t_export");
+        // Posted 40 days ago: outside the 31 days of the export.
+        await seed.Invoice("FV3", "FV", "2600003", "ODB1", (10, 23));
+        await Database.Execute("t_export", "UPDATE FAV SET d_zauct=:d WHERE xx='FV3'", new Map { { "d", DateTime.Today.AddDays(-40) } });
 
         var answer = await factory.CreateClient().GetStringAsync("/api/EInvoice/out/export?schema=t_export");
 
         Assert.Equal("Export vydaných faktúr: spracované 2, chybné 0, vynechané 0", answer);
         Assert.StartsWith("C Exportované do súboru " + Path.Combine(seed.Dir, "export", "FV-2600001.xml"), await seed.Status("FV1"));
         Assert.True(File.Exists(Path.Combine(seed.Dir, "export", "FV-2600002.xml")));
+        Assert.Equal("A ", await seed.Status("FV3"));
+
+        var root = XDocument.Load(ArchFile(seed, "FV-2600001.xml")).Root!;
+        Assert.Equal(["CustomizationID urn:cen.eu:en16931:2017#compliant#urn:fdc:peppol.eu:2017:poacc:billing:3.0", "ProfileID urn:fdc:peppol.eu:2017:poacc:billing:01:1.0"],
+            root.Elements().Take(2).Select(e => e.Name.LocalName + " " + e.Value));
 
         var ei = await EinvoiceImport.ParseXmlFile(ArchFile(seed, "FV-2600001.xml"));
         Assert.Equal("FV/2600001", ei.ID.Value);
@@ -61,10 +72,12 @@ public class ExportTests(ServerFactory factory)
         Assert.Equal(119.40m, ei.LegalMonetaryTotal.TaxInclusiveAmount.Value);
 
         var lines = ei.InvoiceLine;
-        Assert.Equal(["DL-101-1", "DL-102-1"], lines.Select(l => l.ID.Value));
+        Assert.Equal(["DL-101-1", "DL-102-1", "DL-102-2"], lines.Select(l => l.ID.Value));
         Assert.Equal(("Jablká Idared", 20m, "KGM", 80m), (lines[0].Item.Name, lines[0].InvoicedQuantity.Value, lines[0].InvoicedQuantity.UnitCode, lines[0].LineExtensionAmount.Value));
         Assert.Equal("8581234567890", lines[0].Item.StandardItemIdentification!.ID.Value);
         Assert.Equal("XPP", lines[1].InvoicedQuantity.UnitCode);
+        // A negative unit price: quantity x price is still the line amount.
+        Assert.Equal((-3m, 5m, -15m), (lines[2].InvoicedQuantity.Value, lines[2].Price.PriceAmount.Value, lines[2].LineExtensionAmount.Value));
 
         var pdf = ei.AdditionalDocumentReference.Single().Attachment!.EmbeddedDocumentBinaryObject!;
         Assert.Equal(("application/pdf", "FV-2600001.pdf"), (pdf.Mime, pdf.Filename));

@@ -121,6 +121,19 @@ public class ImportTests(ServerFactory factory)
             Assert.StartsWith("%PDF-1.4", System.Text.Encoding.Latin1.GetString(await att.Content.ReadAsByteArrayAsync()));
         }
 
+        // Without schema: a document of the default schema.
+        var key = new Map { { "xx", "T-" + Guid.NewGuid().ToString("N")[..20] } };
+        await Database.Insert(null, new FAPIMPORT { xx = (string)key["xx"], agent = "FILE", archivefile = seed.File("public.xml", Seed.Ubl("PF-9", Supplier, "2020123456", 9)) });
+        try
+        {
+            var att = await client.GetAsync($"/api/EInvoice/in/attachment?docid={key["xx"]}&attid=PF-9");
+            Assert.Equal("application/pdf", att.Content.Headers.ContentType!.MediaType);
+        }
+        finally
+        {
+            await Database.Execute(null, "DELETE FROM FAPIMPORT WHERE xx=:xx", key);
+        }
+
         var page = WebUtility.HtmlDecode(await client.GetStringAsync("/Einvoice/View?" + query));
         Assert.Contains("Cudzí dodávateľ " + Supplier, page);
         Assert.Contains("Služby PF-1", page);

@@ -34,3 +34,10 @@ begin
   end if;
   return set_config('search_path', quote_ident(name) || ', oracompat', false);
 end $$;
+
+-- convert(field,'US7ASCII') of Filter.UpperField: the text without its diacritics, through the
+-- unaccent extension (trusted, so the database's owner may create it)
+create extension if not exists unaccent schema oracompat;
+
+create or replace function oracompat.convert(t text, charset text) returns text
+  language sql stable as 'select oracompat.unaccent(t)';

@@ -126,7 +126,7 @@ public class EInvoiceController : ControllerBase
     /// Show Attachment by EInvoice document ID and Attachment ID
     /// </summary>
     [HttpGet("in/attachment")]
-    public async Task<IActionResult> FapShowAttachment(string docid, string attid, string schema)
+    public async Task<IActionResult> FapShowAttachment(string docid, string attid, string? schema = null)
     {
         ResultAttachment att = await new EInvoiceFiles(schema).LoadAttachment(docid, attid);
         return File(att.Content, att.Mime);

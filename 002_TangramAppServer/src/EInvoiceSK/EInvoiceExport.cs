@@ -432,13 +432,13 @@ namespace TangramAppServer.EInvoiceSK
 
                 line.Price.PriceAmount.Value = item.Cm_bdph.GetValueOrDefault();
                 line.Price.PriceAmount.CurrencyID = fav.Head.c ?? "EUR";
-                // A negative unit price is written as its absolute value, and the quantity is
-                // forced to -1 whatever Mnv held. The line amount keeps its own sign from Cm_suma.
-                // For example, Cm_bdph -5 with Mnv 3 gives price 5 and quantity -1.
+                // A negative unit price is written as its absolute value, and the quantity turns
+                // its sign, so quantity x price stays the line amount from Cm_suma.
+                // For example, Cm_bdph -5 with Mnv 3 gives price 5 and quantity -3.
                 if( line.Price.PriceAmount.Value < 0 )
                     {
                     line.Price.PriceAmount.Value = 0 - line.Price.PriceAmount.Value;
-                    line.InvoicedQuantity.Value = -1;
+                    line.InvoicedQuantity.Value = 0 - line.InvoicedQuantity.Value;
                     }
 
                 // Only "O" and "S" pass through; any other category, including null, becomes "Z".

@@ -15,8 +15,9 @@ namespace TangramAppServer.EInvoiceSK;
 public class ClientSapi(ConfigEInvoice cfg)
 {
     private const string Scheme = "0245:";
-    private const string ProcessId = "urn:fdc:peppol.eu:2017:poacc:billing:01:1.0";
-    private const string Customization = "##urn:cen.eu:en16931:2017#compliant#urn:fdc:peppol.eu:2017:poacc:billing:3.0::2.1";
+    internal const string ProcessId = "urn:fdc:peppol.eu:2017:poacc:billing:01:1.0";
+    internal const string CustomizationId = "urn:cen.eu:en16931:2017#compliant#urn:fdc:peppol.eu:2017:poacc:billing:3.0";
+    private const string Customization = "##" + CustomizationId + "::2.1";
     private const string DocTypeInvoice = "urn:oasis:names:specification:ubl:schema:xsd:Invoice-2::Invoice" + Customization;
     private const string DocTypeCreditNote = "urn:oasis:names:specification:ubl:schema:xsd:CreditNote-2::CreditNote" + Customization;
 

@@ -19,8 +19,8 @@ public class EInvoiceModel
     [XmlNamespaceDeclarations]
     public XmlSerializerNamespaces Xmlns { get; set; } = new([new("cac", Cac), new("cbc", Cbc)]);
 
-    [XmlElement(Namespace = Cbc)] public string? CustomizationID { get; set; } = "urn:cen.eu:en16931:2017#compliant#urn:fdc:peppol.eu:2017:poacc:billing:3.0";
-    [XmlElement(Namespace = Cbc)] public string? ProfileID { get; set; } = "urn:fdc:peppol.eu:2017:poacc:billing:01:1.0";
+    [XmlElement(Namespace = Cbc)] public string? CustomizationID { get; set; } = ClientSapi.CustomizationId;
+    [XmlElement(Namespace = Cbc)] public string? ProfileID { get; set; } = ClientSapi.ProcessId;
     [XmlElement(Namespace = Cbc)] public TypeID ID { get; set; } = new();
     [XmlIgnore] public DateOnly IssueDate { get; set; }
     [XmlElement("IssueDate", Namespace = Cbc)] public string IssueDateXml { get => FormatDate(IssueDate)!; set => IssueDate = ParseDate(value) ?? default; }

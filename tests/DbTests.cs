@@ -64,6 +64,7 @@ public class DbTests : IAsyncLifetime
         Assert.Equal("SK3112000000198742637541", await sql.FindStringAsync("SELECT bankiban FROM C_FIN WHERE xx=:xx", key));
         Assert.Equal("", await sql.FindStringAsync("SELECT bankswift FROM C_FIN WHERE xx=:xx", key));
         Assert.Equal(3, await sql.FindLongAsync("SELECT count(*) FROM C_FIN"));
+        Assert.Equal([3L], await sql.ReadRowsAsync<long>("SELECT count(*) FROM C_FIN"));
         Assert.Null(await sql.FindLongAsync("SELECT max(xc) FROM C_FIN"));
         Assert.Null(await sql.FindDateAsync("SELECT max(d_zauct) FROM FAV"));
 
@@ -118,6 +119,10 @@ public class DbTests : IAsyncLifetime
         var page = CacheReader.ReadPage<C_FIN>("FIN", 1, 5);
         Assert.Equal(["POKL", "PUSD"], page.Select(f => f.xx));
         Assert.Equal("Pokladňa", page[0].nazov);
+
+        using (File.Open(CacheCore.FilenameIdx("FIN"), FileMode.Open, FileAccess.Read, FileShare.Read))
+        using (File.Open(CacheCore.FilenameDat("FIN"), FileMode.Open, FileAccess.Read, FileShare.Read))
+            Assert.Equal(2, CacheReader.ReadPage<C_FIN>("FIN", 1, 5).Count);
     }
 
     [Fact]

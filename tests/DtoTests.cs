@@ -37,6 +37,6 @@ public class DtoTests
         Assert.Null(back.LookupDruhZaloha);
         Assert.Equal(["(FILE) Súbor", "(TESTVERT) Test"], back.Agents.Select(a => a.ToString()));
         Assert.Equal("Faktúra", back.LookupDruhFaktura.Single().Name);
-        Assert.Equal("E-faktura agent=FILE login=user psw=secret", back.ToString());
+        Assert.Equal("E-faktura agent=FILE login=user psw=***", back.ToString());
     }
 }

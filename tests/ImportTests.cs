@@ -53,8 +53,10 @@ public class ImportTests(ServerFactory factory)
         Assert.Empty(Directory.GetFiles(Path.Combine(seed.Dir, "import")));
 
         seed.File("import/a.xml", Seed.Ubl("PF-1", Supplier, "2020123456", 100));
-        Assert.EndsWith("spracované 0, chybné 1, vynechané 0", await client.GetStringAsync("/api/EInvoice/in/files?schema=t_impdir"));
+        seed.File("import/0.xml", "<Invoice>nie je UBL");
+        Assert.EndsWith("spracované 0, chybné 2, vynechané 0", await client.GetStringAsync("/api/EInvoice/in/files?schema=t_impdir"));
         Assert.True(File.Exists(Path.Combine(seed.Arch, "FAP", "Error", "a.xml")));
+        Assert.True(File.Exists(Path.Combine(seed.Arch, "FAP", "Error", "0.xml")));
         Assert.Equal(2, (await Database.Rows(seed.Schema, "SELECT xx FROM FAPIMPORT")).Count);
     }
 

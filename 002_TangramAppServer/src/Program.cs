@@ -79,7 +79,8 @@ public static class Program
             System.Reflection.Assembly.GetExecutingAssembly(),
             "wwwroot");
 
-        app.UseDeveloperExceptionPage();
+        if (app.Environment.IsDevelopment())
+            app.UseDeveloperExceptionPage();
         app.UseExceptionHandler();
         app.UseStatusCodePages();
         app.UseStaticFiles(new StaticFileOptions

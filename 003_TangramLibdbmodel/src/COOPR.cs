@@ -10,7 +10,7 @@ namespace TangramLib.dbmodel {
 		// columns
 		/* 1 */ public string? xx;  // VARCHAR2(16 CHAR)
 		/* 2 */ public string? xh;  // VARCHAR2(16 CHAR)
-		/* 3 */ public int? xn;  // NUMBER(10,4)
+		/* 3 */ public decimal? xn;  // NUMBER(10,4)
 		/* 4 */ public int? xc;  // NUMBER(8,0)
 		/* 5 */ public string? xio;  // VARCHAR2(30 CHAR)
 		/* 6 */ public DateTime? xid;  // DATE

@@ -14,7 +14,7 @@ namespace TangramLib.dbmodel {
 		/* 4 */ public string? nazov;  // VARCHAR2(60 CHAR)
 		/* 5 */ public string? skrnazov;  // VARCHAR2(30 CHAR)
 		/* 6 */ public string? format;  // CHAR(1 BYTE)
-		/* 7 */ public int? xn;  // NUMBER(10,2)
+		/* 7 */ public decimal? xn;  // NUMBER(10,2)
 		/* 8 */ public int? xc;  // NUMBER(5,0)
 		/* 9 */ public string? xio;  // VARCHAR2(30 CHAR)
 		/* 10 */ public DateTime? xid;  // DATE

@@ -38,9 +38,6 @@ namespace TangramLib.dbmodel {
 			if (this.nazov != null && this.nazov.Length > 250) {
 				this.nazov = this.nazov.Substring(0, 250);
 			}
-			if (this.popis != null && this.popis.Length > 250) {
-				this.popis = this.popis.Substring(0, 250);
-			}
 			if (this.file_size != null && this.file_size.Length > 20) {
 				this.file_size = this.file_size.Substring(0, 20);
 			}

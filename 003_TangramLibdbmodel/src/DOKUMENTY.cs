@@ -36,9 +36,6 @@ namespace TangramLib.dbmodel {
 			if (this.filename != null && this.filename.Length > 120) {
 				this.filename = this.filename.Substring(0, 120);
 			}
-			if (this.popis != null && this.popis.Length > 250) {
-				this.popis = this.popis.Substring(0, 250);
-			}
 			if (this.origtable != null && this.origtable.Length > 20) {
 				this.origtable = this.origtable.Substring(0, 20);
 			}

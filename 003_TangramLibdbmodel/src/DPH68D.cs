@@ -13,7 +13,7 @@ namespace TangramLib.dbmodel {
 		/* 2 */ public string? origmodul;  // VARCHAR2(3 CHAR)
 		/* 3 */ public string? origxx;  // VARCHAR2(16 CHAR)
 		/* 4 */ public string? origdoklad;  // VARCHAR2(60 CHAR)
-		/* 5 */ public int? origxn;  // NUMBER(16,2)
+		/* 5 */ public decimal? origxn;  // NUMBER(16,2)
 		/* 6 */ public string? dphtyp;  // VARCHAR2(6 CHAR)
 		/* 7 */ public decimal? zaklad;  // NUMBER(16,2)
 		/* 8 */ public decimal? dan;  // NUMBER(16,2)

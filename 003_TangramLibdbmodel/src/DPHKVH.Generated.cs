@@ -53,7 +53,7 @@ public partial class DPHKVH : IDTO
     /// <summary>
     /// 9999999999
     /// </summary>
-    public int? cdok;
+    public long? cdok;
 
     /// <summary>
     /// XX(40)

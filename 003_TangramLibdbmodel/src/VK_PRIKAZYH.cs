@@ -145,10 +145,10 @@ public class VK_PRIKAZYH : IDTO
             xuo = xuo.Substring(0, 30);
         }
 
-        // druhdok keeps 6 characters.
-        if (druhdok != null && druhdok.Length > 6)
+        // druhdok keeps 7 characters (obj-pod).
+        if (druhdok != null && druhdok.Length > 7)
         {
-            druhdok = druhdok.Substring(0, 6);
+            druhdok = druhdok.Substring(0, 7);
         }
 
         if (norma != null && norma.Length > 20)
@@ -210,10 +210,10 @@ public class VK_PRIKAZYH : IDTO
             planxx = planxx.Substring(0, 16);
         }
 
-        // rsstav keeps only its first character.
-        if (rsstav != null && rsstav.Length > 1)
+        // rsstav keeps two characters (B0).
+        if (rsstav != null && rsstav.Length > 2)
         {
-            rsstav = rsstav.Substring(0, 1);
+            rsstav = rsstav.Substring(0, 2);
         }
     }
 }

@@ -61,6 +61,6 @@ namespace TangramAppDTO.Configuration
         /// </summary>
         public List<LookupItemBase> LookupDruhZaloha { get; set; }
 
-        public override string ToString() => $"E-faktura agent={EfaAgent} login={EfaLogin} psw={EfaPsw}";
+        public override string ToString() => $"E-faktura agent={EfaAgent} login={EfaLogin} psw={(string.IsNullOrEmpty(EfaPsw) ? "" : "***")}";
     }
 }

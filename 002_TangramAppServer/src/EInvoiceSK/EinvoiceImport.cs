@@ -688,7 +688,23 @@ public class EinvoiceImport(string? schema = null)
             {
                 log.Add("- import súboru " + filename);
 
-                var fapin = await ParseXmlFile(filename);
+                // A file that is not an e-invoice is moved into FAP/Error and counted as an
+                // error, so the remaining files are still imported.
+                EInvoiceModel fapin;
+                try
+                {
+                    fapin = await ParseXmlFile(filename);
+                }
+                catch (Exception exParse)
+                {
+                    var fileErrorpath = Path.Combine(archdir, "FAP", "Error", Path.GetFileName(filename));
+                    FileUtils.CheckDirectory(fileErrorpath);
+
+                    log.Add("- chybný súbor " + Exceptions.FormatMessage(exParse) + ", presunutý do " + fileErrorpath);
+                    File.Move(filename, fileErrorpath, true);
+                    result.CountErr++;
+                    continue;
+                }
 
                 var supplier = fapin.AccountingSupplierParty.Party;
                 var dic = supplier.EndpointID.Value ?? string.Empty;

@@ -11,7 +11,7 @@ namespace TangramLib.core
 
         public override string ToString()
         {
-            return $"{Keys}";
+            return $"{string.Join(", ", Keys)}";
         }
 
     }

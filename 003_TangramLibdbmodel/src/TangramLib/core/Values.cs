@@ -93,7 +93,7 @@ namespace TangramLib.core
                 DBNull => null,
                 int i => i,
                 short s => s,
-                long l => (int)l,
+                long l => l is >= int.MinValue and <= int.MaxValue ? (int)l : null,
                 double d => (int)d,
                 decimal dec => (int)dec,
                 string str => int.TryParse(str, out var v) ? v : null,
@@ -159,7 +159,9 @@ namespace TangramLib.core
         public static string FormatCurrency(decimal? value)
         {
             if (value == null) return "";
-            return value.Value.ToString("# ##0.00");
+            var format = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
+            format.NumberGroupSeparator = " ";
+            return value.Value.ToString("#,##0.00", format);
         }
 
 
@@ -172,6 +174,7 @@ namespace TangramLib.core
             return value switch
             {
                 null => false,
+                DBNull => false,
                 bool b => b,
                 string s => !(string.IsNullOrWhiteSpace(s) || s.Equals("false", StringComparison.OrdinalIgnoreCase)),
                 _ => true
@@ -287,7 +290,7 @@ namespace TangramLib.core
             switch (value)
             {
                 case null:
-                    return string.Empty;
+                    return "NULL";
                 case string s:
                     return Values.Quote(s);
                 case int i:
@@ -297,7 +300,7 @@ namespace TangramLib.core
                 case decimal d:
                     return d.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 case bool b:
-                    return b ? "true" : "false";
+                    return b ? "'A'" : "''"; // stored as ToDbValue writes it
                 case DateOnly date:
                     return "DATE " + Values.Quote(date.ToString("O")); // ISO format (yyyy-MM-dd) and for oracle: TO_DATE('2026-07-09', 'YYYY-MM-DD')
                 default:
@@ -385,6 +388,8 @@ namespace TangramLib.core
             var mbrs = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
             foreach (PropertyInfo mbr in mbrs)
             {
+                if (mbr.GetIndexParameters().Length > 0)
+                    continue;
                 var val = mbr.GetValue(data);
                 if (val != null)
                     fields.Add(mbr.Name + "=" + Values.ToText(val));

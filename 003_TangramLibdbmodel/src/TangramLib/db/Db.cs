@@ -49,8 +49,16 @@ public static class Db
 	public static async Task<OracleConnection> GetOraConnectionAsync(string schema = null)
 	{
 		OracleConnection con = new OracleConnection(_connectionString);
-		await con.OpenAsync();
-		await SetSchema(con, schema ?? _schema);
+		try
+		{
+			await con.OpenAsync();
+			await SetSchema(con, schema ?? _schema);
+		}
+		catch
+		{
+			con.Dispose();
+			throw;
+		}
 		return con;
 	}
 

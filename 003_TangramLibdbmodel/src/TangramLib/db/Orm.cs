@@ -44,9 +44,13 @@ public static class Orm
 			}
 			return (T)(object)reader.GetString(0);
 		}
-		T result = Activator.CreateInstance<T>();
-		ParseRow((object)result, reader);
-		return result;
+		if (typeof(T).IsPrimitive)
+		{
+			return Values.ToObject(typeof(T), reader.OracleValue(0)) is T value ? value : default(T);
+		}
+		object result = Activator.CreateInstance<T>();
+		ParseRow(result, reader);
+		return (T)result;
 	}
 
 	/// <summary>
@@ -121,7 +125,7 @@ public static class Orm
 			"Int32" => reader.GetInt32(i), 
 			"Int16" => reader.GetInt16(i), 
 			"Date" => reader.GetDateTime(i), 
-			_ => reader.GetString(i), 
+			_ => reader.GetValue(i), 
 		};
 	}
 }

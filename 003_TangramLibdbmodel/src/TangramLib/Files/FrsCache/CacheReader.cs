@@ -36,7 +36,7 @@ public static class CacheReader
         {
             return positions;
         }
-        using (var reader = new BinaryReader(File.Open(idxFile, FileMode.Open)))
+        using (var reader = new BinaryReader(File.Open(idxFile, FileMode.Open, FileAccess.Read, FileShare.Read)))
         {
             long length = reader.BaseStream.Length;
             // row*4 is computed in int before widening, so it overflows once row exceeds
@@ -70,7 +70,7 @@ public static class CacheReader
             return result;
         }
         var fields = typeof(T).GetFields();
-        using (var reader = new BinaryReader(File.Open(CacheCore.FilenameDat(cacheId), FileMode.Open)))
+        using (var reader = new BinaryReader(File.Open(CacheCore.FilenameDat(cacheId), FileMode.Open, FileAccess.Read, FileShare.Read)))
         {
             // Rownum is 1-based: row 0 becomes Rownum 1.
             int rownum = firstRow + 1;

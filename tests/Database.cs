@@ -42,7 +42,7 @@ public static class Database
             await sql.ExecuteAsync($"CREATE SCHEMA {schema}");
         }
         using var inSchema = new Sql(schema);
-        var ddl = string.Join("\n", File.ReadAllLines(Path.Combine(Root, "003_TangramLibdbmodel", "db", "schema.sql"))
+        var ddl = string.Join("\n", File.ReadAllLines(Path.Combine(Root, "TangramLib", "db", "schema.sql"))
             .Where(l => !l.TrimStart().StartsWith("--")));
         foreach (var statement in ddl.Split(';').Select(s => s.Trim()).Where(s => s.Length > 0))
             await inSchema.ExecuteAsync(statement);

@@ -1,13 +1,13 @@
 #!/usr/bin/env bash
 # Starts the machine's PostgreSQL 15 for the Oracle stand-in (stubs/Oracle.ManagedDataAccess)
 # and readies database tangram: role and database tangram (password tangram), the tables of
-# 003_TangramLibdbmodel/db/schema.sql (applied once, when table FAV is missing) and the
+# TangramLib/db/schema.sql (applied once, when table FAV is missing) and the
 # stand-in's setup.sql. Run as root; safe to run again.
 set -euo pipefail
 
 here="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 root="$(cd "$here/../.." && pwd)"
-schema_sql="$root/003_TangramLibdbmodel/db/schema.sql"
+schema_sql="$root/TangramLib/db/schema.sql"
 setup_sql="$root/stubs/Oracle.ManagedDataAccess/setup.sql"
 
 # Start the cluster; "already running" is fine.

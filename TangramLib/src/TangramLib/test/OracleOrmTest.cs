@@ -14,7 +14,7 @@ internal static class OracleOrmTest
         Console.WriteLine();
         Console.WriteLine("Database ORM test");
         await ReadTable();
-        await ReadSingllValue();
+        await ReadSingleValue();
     }
 
     private static async Task ReadTable()
@@ -35,7 +35,7 @@ internal static class OracleOrmTest
         Console.WriteLine("PXXX = " + (data2 != null ? data2.nazov : "NOT FOUND"));
     }
 
-    private static async Task ReadSingllValue()
+    private static async Task ReadSingleValue()
     {
         var count = await Cmd.FindLongAsync("SELECT count(*) FROM TNGVAR");
         var maxCode = await Cmd.FindStringAsync("SELECT max(xx) FROM TOVARY");

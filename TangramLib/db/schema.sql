@@ -1,4 +1,4 @@
--- Tables of the e-invoicing jobs (003_TangramLibdbmodel/db/schema.sql).
+-- Tables of the e-invoicing jobs (TangramLib/db/schema.sql).
 -- Plain DDL that Oracle and PostgreSQL both accept: one column per field of the
 -- TangramLib.dbmodel class of the same name (string -> varchar(n) with n from the
 -- class's Normalize limit, else 255; decimal -> numeric; int/long -> numeric(10)/(19);

@@ -85,9 +85,8 @@ public class Filter
 	{
 		if (value != null && !(value as string == ""))
 		{
-			if (value is bool)
+			if (value is bool condition)
 			{
-				bool condition = (bool)value;
 				return Add(field + (condition ? " is not null" : " is null"));
 			}
 			return Add(field + "=" + value.ToSql());
@@ -147,7 +146,7 @@ public class Filter
 			return this;
 		}
 		string valuepart = OperatorAndValue(AddWildcard(value));
-		string wherefilter = string.Join(" or ", fields.Select((string f) => UpperField(f) + valuepart));
+		string wherefilter = string.Join(" or ", fields.Select(f => UpperField(f) + valuepart));
 		return Add("(" + wherefilter + ")");
 	}
 
@@ -260,7 +259,7 @@ public class Filter
 
 	private static string AddWildcard(string value)
 	{
-		if (value.IndexOfAny(new char[4] { '%', '*', '_', '?' }) < 0)
+		if (value.IndexOfAny(new[] { '%', '*', '_', '?' }) < 0)
 		{
 			return "%" + value + "%";
 		}

@@ -13,7 +13,7 @@ namespace TangramLib.db;
 public static class Orm
 {
 	/// <summary>
-	/// Mapuje OacleDataReader do libovolného objektu
+	/// Mapuje OracleDataReader do libovolného objektu
 	/// </summary>
 	/// <param name="result">Libovolný objekt</param>
 	/// <param name="reader">OracleDataReader</param>
@@ -31,7 +31,7 @@ public static class Orm
 	}
 
 	/// <summary>
-	/// Mapuje OacleDataReader do typu T
+	/// Mapuje OracleDataReader do typu T
 	/// </summary>
 	/// <typeparam name="T"></typeparam>
 	public static T ParseRow<T>(IDataReader reader)
@@ -89,12 +89,12 @@ public static class Orm
 	public static Map CreateParamsFromDTO<T>(T data)
 	{
 		Map par = new Map();
-		string[] systemfiedls = new string[5] { "xc", "xio", "xid", "xuo", "xud" };
+		string[] systemFields = { "xc", "xio", "xid", "xuo", "xud" };
 		FieldInfo[] fields = typeof(T).GetFields();
 		foreach (FieldInfo f in fields)
 		{
 			object value = f.GetValue(data);
-			if (value != null && !systemfiedls.Contains(f.Name.ToLower()))
+			if (value != null && !systemFields.Contains(f.Name.ToLower()))
 			{
 				par.Add(f.Name, value);
 			}
@@ -102,10 +102,10 @@ public static class Orm
 		PropertyInfo[] properties = typeof(T).GetProperties();
 		foreach (PropertyInfo p in properties)
 		{
-			object value2 = p.GetValue(data);
-			if (value2 != null && !systemfiedls.Contains(p.Name.ToLower()))
+			object value = p.GetValue(data);
+			if (value != null && !systemFields.Contains(p.Name.ToLower()))
 			{
-				par.Add(p.Name, value2);
+				par.Add(p.Name, value);
 			}
 		}
 		return par;

@@ -54,7 +54,7 @@ namespace TangramLib.dbmodel
             if (xx != null && xx.Length > 16) { xx = xx.Substring(0, 16); }
             if (xio != null && xio.Length > 30) { xio = xio.Substring(0, 30); }
             if (xuo != null && xuo.Length > 30) { xuo = xuo.Substring(0, 30); }
-            // typ_zasielky allows three characters here, while SPED_123K and SPED_PPL keep one. A
+            // typ_zasielky allows three characters here, while SPED_123K keeps one. A
             // three-character value copied there loses its last two.
             if (typ_zasielky != null && typ_zasielky.Length > 3) { typ_zasielky = typ_zasielky.Substring(0, 3); }
             if (pr_nazov != null && pr_nazov.Length > 50) { pr_nazov = pr_nazov.Substring(0, 50); }

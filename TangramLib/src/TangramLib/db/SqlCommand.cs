@@ -25,7 +25,6 @@ namespace TangramLib.db
       OracleConnection connection = await Db.GetOraConnectionAsync(null);
 
       SqlCommand cmd = new SqlCommand(sql, connection);
-      cmd.CommandText = sql;
 
       if (data is null) return cmd;
 

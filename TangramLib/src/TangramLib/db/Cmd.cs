@@ -187,10 +187,10 @@ public static class Cmd
 		int count = 0;
 		while (await oracleDataReader.ReadAsync())
 		{
-			T temp = Orm.ParseRow<T>(oracleDataReader);
-			if (temp != null)
+			T row = Orm.ParseRow<T>(oracleDataReader);
+			if (row != null)
 			{
-				writer.Add(temp);
+				writer.Add(row);
 			}
 			count++;
 		}
@@ -218,12 +218,12 @@ public static class Cmd
 		}
 		Map parameters = Orm.CreateParamsFromDTO(data);
 		List<string> keys = parameters.Keys.ToList();
-		return await ExecuteAsync($"INSERT INTO {typeof(T).Name} ({string.Join(", ", keys)}) VALUES ({string.Join(", ", keys.Select((string key) => ":" + key))})", parameters);
+		return await ExecuteAsync($"INSERT INTO {typeof(T).Name} ({string.Join(", ", keys)}) VALUES ({string.Join(", ", keys.Select(key => ":" + key))})", parameters);
 	}
 
 	public static async Task<int> UpdateAsync(string table, string idname, string idvalue, Map data, bool xu = true)
 	{
-		string fields = string.Join(", ", data.Keys.Select((string key) => key + "=:" + key));
+		string fields = string.Join(", ", data.Keys.Select(key => key + "=:" + key));
 		if (xu)
 		{
 			fields += ", xuo=user, xud=sysdate";

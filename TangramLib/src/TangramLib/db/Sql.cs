@@ -160,8 +160,7 @@ namespace TangramLib.db
         // No row gives null, not an empty map.
         if (!await reader.ReadAsync()) return null;
 
-        Map result = Orm.ParseRow(reader);
-        return result;
+        return Orm.ParseRow(reader);
       }
       catch (Exception x)
       {

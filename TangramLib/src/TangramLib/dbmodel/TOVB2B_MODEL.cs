@@ -102,7 +102,7 @@ namespace TangramLib.dbmodel
         /// </summary>
         public void Normalize()
         {
-            // xx keeps 20 chars here. The xx of every other record in this file keeps 16 or fewer.
+            // xx keeps 20 chars here, as in TOVPROMOH. The xx of the other records in this file keeps 16 or fewer.
             if ((xx != null) && (xx.Length > 20)) { xx = xx.Substring(0, 20); }
             if ((xio != null) && (xio.Length > 30)) { xio = xio.Substring(0, 30); }
             if ((xuo != null) && (xuo.Length > 30)) { xuo = xuo.Substring(0, 30); }
@@ -293,7 +293,7 @@ namespace TangramLib.dbmodel
             if ((adresa != null) && (adresa.Length > 6)) { adresa = adresa.Substring(0, 6); }
             if ((firma != null) && (firma.Length > 10)) { firma = firma.Substring(0, 10); }
             if ((pobocka != null) && (pobocka.Length > 6)) { pobocka = pobocka.Substring(0, 6); }
-            // akcia keeps 8 chars. No other field in this file uses that cap.
+            // akcia keeps 8 chars.
             if ((akcia != null) && (akcia.Length > 8)) { akcia = akcia.Substring(0, 8); }
             if ((zl_typ != null) && (zl_typ.Length > 1)) { zl_typ = zl_typ.Substring(0, 1); }
             if ((prepocet != null) && (prepocet.Length > 1)) { prepocet = prepocet.Substring(0, 1); }

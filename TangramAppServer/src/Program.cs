@@ -51,7 +51,7 @@ public static class Program
                 options.JsonSerializerOptions.TypeInfoResolverChain.Insert(0, TangramAppDTO.DtoJsonContext.Default);
             });
         builder.Services.AddRazorPages()
-            .WithRazorPagesRoot("/Src/Pages");
+            .WithRazorPagesRoot("/src/Pages");
 
         builder.Services.AddHttpLogging(logging =>
         {

@@ -36,8 +36,7 @@ public class EInvoiceController : ControllerBase
             LogBuilder log = new LogBuilder();
             EInvoiceExport exp = new(schema);
             EInvoiceResult res = await exp.ExportInvoices(log, id);
-            string lg = log.ToString();
-            _logger.LogInformation(lg);
+            _logger.LogInformation(log.ToString());
             return Ok(res.ToString());
         }
         catch (Exception ex)
@@ -54,9 +53,9 @@ public class EInvoiceController : ControllerBase
     [HttpGet("out/pdf")]
     public async Task<IActionResult> FavCreatePdf(string id, string? schema = null)
     {
-        FavService ss = new(schema);
-        FavModel m = await ss.Load(id);
-        byte[] pdf = FavReportPdf.CreatePdf(m);
+        FavService favService = new(schema);
+        FavModel fav = await favService.Load(id);
+        byte[] pdf = FavReportPdf.CreatePdf(fav);
         return File(pdf, "application/pdf");
     }
 
@@ -73,8 +72,7 @@ public class EInvoiceController : ControllerBase
             LogBuilder log = new LogBuilder();
             EinvoiceImport imp = new(schema);
             EInvoiceResult res = await imp.ImportFiles(log);
-            string lg = log.ToString();
-            _logger.LogInformation(lg);
+            _logger.LogInformation(log.ToString());
             return Ok(res.ToString());
         }
         catch (Exception ex)
@@ -98,8 +96,7 @@ public class EInvoiceController : ControllerBase
             LogBuilder log = new LogBuilder();
             EinvoiceImport imp = new(schema);
             EInvoiceResult res = await imp.ParseFiles(log);
-            string lg = log.ToString();
-            _logger.LogInformation(lg);
+            _logger.LogInformation(log.ToString());
             _logger.LogInformation(res.ToString());
             return Ok(res.ToString());
         }
@@ -118,8 +115,8 @@ public class EInvoiceController : ControllerBase
     [HttpGet("in/xml")]
     public async Task<IActionResult> FapShowXml(string docid, string? schema = null)
     {
-        string ln = await new EInvoiceFiles(schema).LoadXml(docid);
-        return Content(ln, "text/xml");
+        string xml = await new EInvoiceFiles(schema).LoadXml(docid);
+        return Content(xml, "text/xml");
     }
 
     /// <summary>
@@ -145,8 +142,7 @@ public class EInvoiceController : ControllerBase
             LogBuilder log = new LogBuilder();
             EInvoiceFavImp imp = new(schema);
             EInvoiceResult res = await imp.ImportFiles(log);
-            string lg = log.ToString();
-            _logger.LogInformation(lg);
+            _logger.LogInformation(log.ToString());
             return Ok(res.ToString());
         }
         catch (Exception ex)

@@ -19,7 +19,6 @@ public class EInvoiceException : Exception
 
     private static string BuildCombinedMessage(string message, Exception innerException)
     {
-        var lines = new[] { message, Exceptions.FormatMessage(innerException) };
-        return string.Join(Environment.NewLine, lines);
+        return string.Join(Environment.NewLine, message, Exceptions.FormatMessage(innerException));
     }
 }

@@ -150,8 +150,8 @@ namespace TangramAppServer.EInvoiceSK
             // The archive path is <arch>/FAV/<year>/<month>/<df>-<faktc>.xml, with a 4-digit year
             // and 2-digit month. A missing issue date falls back to DateOnly's default, giving
             // folder 0001/01.
-            var targetDir = CreateFavXmlFilename( cfg, head.df, head.faktc, head.d_vystav.GetValueOrDefault() );
-            FileUtils.CheckDirectory( targetDir );
+            var targetFile = CreateFavXmlFilename( cfg, head.df, head.faktc, head.d_vystav.GetValueOrDefault() );
+            FileUtils.CheckDirectory( targetFile );
 
             var einvoice = CreateEinvoice( fav, dobropis );
 
@@ -173,9 +173,9 @@ namespace TangramAppServer.EInvoiceSK
                 }
 
             // UTF-8 is written without a byte order mark.
-            File.WriteAllText( targetDir, xml, new UTF8Encoding( false ) );
+            File.WriteAllText( targetFile, xml, new UTF8Encoding( false ) );
 
-            return Path.GetFullPath( targetDir );
+            return Path.GetFullPath( targetFile );
             }
 
         private static EInvoiceModel CreateEinvoice( FavModel fav, bool dobropis )
@@ -335,17 +335,17 @@ namespace TangramAppServer.EInvoiceSK
                 }
             }
 
-        private static void LoadMonetaryTotal( LegalMonetaryTotalModel total, FAV fh, bool dobropis )
+        private static void LoadMonetaryTotal( LegalMonetaryTotalModel total, FAV head, bool dobropis )
             {
-            total.LineExtensionAmount.Value = NegateIf( fh.scmbd, dobropis );
-            total.TaxExclusiveAmount.Value = NegateIf( fh.scmbd, dobropis );
+            total.LineExtensionAmount.Value = NegateIf( head.scmbd, dobropis );
+            total.TaxExclusiveAmount.Value = NegateIf( head.scmbd, dobropis );
             // Example: base 100 and tax 20 give 120; for a credit note, -100 and -20 give -120.
-            total.TaxInclusiveAmount.Value = NegateIf( fh.scmbd, dobropis ) + NegateIf( fh.scmdan, dobropis );
+            total.TaxInclusiveAmount.Value = NegateIf( head.scmbd, dobropis ) + NegateIf( head.scmdan, dobropis );
             total.AllowanceTotalAmount = null;
             total.ChargeTotalAmount = null;
-            total.PrepaidAmount = new CurrencyAmount { Value = NegateIf( fh.scmzal, dobropis ) };
-            total.PayableRoundingAmount = new CurrencyAmount { Value = NegateIf( fh.scmzao, dobropis ) };
-            total.PayableAmount.Value = NegateIf( fh.scmuhr, dobropis );
+            total.PrepaidAmount = new CurrencyAmount { Value = NegateIf( head.scmzal, dobropis ) };
+            total.PayableRoundingAmount = new CurrencyAmount { Value = NegateIf( head.scmzao, dobropis ) };
+            total.PayableAmount.Value = NegateIf( head.scmuhr, dobropis );
             }
 
         static void LoadInvoiceLine( List<InvoiceLineModel> lines, FavModel fav, bool dobropis )
@@ -364,7 +364,7 @@ namespace TangramAppServer.EInvoiceSK
 
         private static void LoadInvoiceLineFromVat( List<InvoiceLineModel> lines, FavModel fav, bool lenZalohy, bool dobropis )
             {
-            int lnI = 1;
+            int lineNo = 1;
             foreach( var dph in fav.Dph )
                 {
                 if( lenZalohy && string.IsNullOrEmpty( dph.favxx ))
@@ -372,7 +372,7 @@ namespace TangramAppServer.EInvoiceSK
 
                 var tax = CalculateTax( dph.flg_dph, dph.sadzba_dph );
                 var line = new InvoiceLineModel();
-                line.ID.Value = lnI.ToString();
+                line.ID.Value = lineNo.ToString();
                 line.Note = null;
                 line.InvoicedQuantity.Value = 1;
                 line.LineExtensionAmount.Value = NegateIf( dph.scmbd, dobropis );
@@ -396,7 +396,7 @@ namespace TangramAppServer.EInvoiceSK
                     }
 
                 lines.Add( line );
-                lnI++;
+                lineNo++;
                 }
             }
 
@@ -469,23 +469,17 @@ namespace TangramAppServer.EInvoiceSK
 
         private static bool CheckSkipped( FavModel fav )
             {
-            var druhStatu = fav.Buy.druh_statu;
-
-            return druhStatu != "A";
+            return fav.Buy.druh_statu != "A";
             }
 
         private static string CreateFavXmlFilename( ConfigEInvoice cfg, string df, string faktc, DateOnly date )
             {
-            var items = new string[]
-                {
+            return Path.Combine(
                 cfg.GetArchDir(),
                 "FAV",
                 date.Year.ToString( "0000" ),
                 date.Month.ToString( "00" ),
-                df + "-" + faktc + ".xml"
-                };
-
-            return Path.Combine( items );
+                df + "-" + faktc + ".xml" );
             }
 
         private static string CreateInvoiceType( string druh )

@@ -17,11 +17,11 @@ namespace TangramAppServer.EInvoiceSK
     /// </summary>
     public class EInvoiceFiles
     {
-        string en = null;
+        string _schema;
 
         public EInvoiceFiles(string schema = null)
         {
-            en = schema;
+            _schema = schema;
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace TangramAppServer.EInvoiceSK
         /// <exception cref="FileNotFoundException">If file not found in storage</exception>
         public async Task<string> LoadXml(string docid)
         {
-            using (Sql db = new Sql(en))
+            using (Sql db = new Sql(_schema))
             {
                 Map param = new Map() { { "id", docid } };
                 var filename = await db.FindStringAsync("SELECT archivefile FROM FAPIMPORT WHERE xx=:id", param);
@@ -44,8 +44,7 @@ namespace TangramAppServer.EInvoiceSK
                     throw new FileNotFoundException("Archive file not found: " + filename);
                 try
                 {
-                    var content = await File.ReadAllTextAsync(filename);
-                    return content;
+                    return await File.ReadAllTextAsync(filename);
                 }
                 catch (Exception ex)
                 {
@@ -58,7 +57,7 @@ namespace TangramAppServer.EInvoiceSK
 
         public async Task<ResultAttachment> LoadAttachment(string docid, string attid)
         {
-            using (Sql db = new Sql(en))
+            using (Sql db = new Sql(_schema))
             {
                 Map param = new Map() { { "id", docid } };
                 var filename = await db.FindStringAsync("SELECT archivefile FROM FAPIMPORT WHERE xx=:id", param);
@@ -75,12 +74,12 @@ namespace TangramAppServer.EInvoiceSK
                 var att = model.AdditionalDocumentReference.Find(e => e.ID.Value == attid) ?? model.AdditionalDocumentReference[0];
                 // An attachment may carry an external reference instead of embedded content; only
                 // embedded data can be returned.
-                var bog = att.Attachment?.EmbeddedDocumentBinaryObject;
-                if (bog == null)
+                var binary = att.Attachment?.EmbeddedDocumentBinaryObject;
+                if (binary == null)
                     throw new Exception("Embedded Document Binary element not found in XML file");
                 // Malformed Base64 throws FormatException, which is not wrapped here.
-                var content = Convert.FromBase64String(bog.Value);
-                return new ResultAttachment(bog.Mime, bog.Filename, content);
+                var content = Convert.FromBase64String(binary.Value);
+                return new ResultAttachment(binary.Mime, binary.Filename, content);
             }
         }
     }

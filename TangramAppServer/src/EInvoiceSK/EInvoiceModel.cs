@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Xml.Serialization;
+using TangramLib.core;
 using static TangramAppServer.EInvoiceSK.Ubl;
 
 namespace TangramAppServer.EInvoiceSK;
@@ -332,9 +333,9 @@ internal static class Ubl
     public const string Cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
     public const string Cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
 
-    public static string? FormatDate(DateOnly? date) => date?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+    public static string? FormatDate(DateOnly? date) => date?.ToString(Values.FMT_DATE_ISO, CultureInfo.InvariantCulture);
 
     /// <summary>Reads yyyy-MM-dd, ignoring an xsd:date time zone suffix (Z, +01:00).</summary>
     public static DateOnly? ParseDate(string? text) =>
-        string.IsNullOrWhiteSpace(text) ? null : DateOnly.ParseExact(text.Trim()[..10], "yyyy-MM-dd", CultureInfo.InvariantCulture);
+        string.IsNullOrWhiteSpace(text) ? null : DateOnly.ParseExact(text.Trim()[..10], Values.FMT_DATE_ISO, CultureInfo.InvariantCulture);
 }

@@ -16,7 +16,7 @@ namespace TangramAppServer.EInvoiceSK;
 /// </summary>
 public class EinvoiceImport(string? schema = null)
 {
-    private string er = schema;
+    private string _schema = schema;
 
     private static Microsoft.Extensions.Logging.ILogger? _logger;
 
@@ -33,11 +33,9 @@ public class EinvoiceImport(string? schema = null)
     public async Task<EInvoiceResult> ImportFiles(LogBuilder log)
     {
         InitLogger();
-        var sql = new Sql(er);
-
-        try
+        using (var sql = new Sql(_schema))
         {
-            var cfg = await new ConfigEInvoice(er).LoadAsync();
+            var cfg = await new ConfigEInvoice(_schema).LoadAsync();
             log.AddWithTime("E-invoice: import XML documents, agent=" + cfg.EfaImpAgent);
 
             // Any agent code not listed here throws, so a new service must be added to this
@@ -53,10 +51,6 @@ public class EinvoiceImport(string? schema = null)
             log.AddWithTime("E-invoice: import finished, documents=" + result);
             return result;
         }
-        finally
-        {
-            if (sql != null) sql.Dispose();
-        }
     }
 
     /// <summary>
@@ -67,7 +61,7 @@ public class EinvoiceImport(string? schema = null)
         InitLogger();
         var result = new EInvoiceResult("Analýza XML súborov, vytvorenie prijatých faktúr");
 
-        using var sql = new Sql(er);
+        using var sql = new Sql(_schema);
 
         // Only rows from the last 31 days that are archived and not yet processed are read. xh
         // gets the new invoice key on success or "ERROR" on failure, so each row is attempted once
@@ -77,7 +71,7 @@ public class EinvoiceImport(string? schema = null)
         if (rows.Count == 0)
             return result;
 
-        var cfg = new ConfigEInvoice(er);
+        var cfg = new ConfigEInvoice(_schema);
         await cfg.LoadAsync();
 
         var lockDate = await sql.FindDateAsync("SELECT zamok_do FROM ZAMKY WHERE xx='FAP'");
@@ -104,13 +98,13 @@ public class EinvoiceImport(string? schema = null)
                 log.Add(error);
                 _logger?.LogError(error);
 
-                var e = new Map
+                var data = new Map
                 {
                     { "xh", "ERROR" },
                     { "log", error },
                 };
 
-                await UpdateFapimport(sql, row.xx!, e);
+                await UpdateFapimport(sql, row.xx!, data);
                 result.CountErr++;
             }
         }
@@ -144,7 +138,7 @@ public class EinvoiceImport(string? schema = null)
     private static async Task<FapModel> GenFapFromEinv(Sql sql, string documentId, EInvoiceModel einv, ConfigEInvoice cfg, DateOnly? lockDate)
     {
         // Amounts are booked as EUR at rate 1; the currency in the document is not read.
-        double kurz = 1.0;
+        decimal kurz = 1;
 
         var cDfp = await ParseInvoiceType(sql, cfg, einv.InvoiceTypeCode);
         var firma = await ParseSupplier(sql, einv.AccountingSupplierParty.Party);
@@ -164,7 +158,7 @@ public class EinvoiceImport(string? schema = null)
         // rejected.
         if (lockDate != null)
             if (datum <= lockDate)
-                throw new EInvoiceException(($"Faktúra {faktdod} zo dňa {datum:dd.MM.yyyy} je v uzamknutom obodobí {lockDate:dd.MM.yyyy}"));
+                throw new EInvoiceException($"Faktúra {faktdod} zo dňa {datum:dd.MM.yyyy} je v uzamknutom obodobí {lockDate:dd.MM.yyyy}");
 
         var fap = new FapModel();
         fap.Head.efaid = documentId;
@@ -210,8 +204,8 @@ public class EinvoiceImport(string? schema = null)
         await ParseTotals(sql, fap, einv);
 
         fap.Head.c = "EUR";
-        fap.Head.kurz = (decimal)kurz;
-        fap.Head.kurzdph = (decimal)kurz;
+        fap.Head.kurz = kurz;
+        fap.Head.kurzdph = kurz;
         // The remainder is whatever payable plus prepaid does not explain through base and tax.
         // With base 100, tax 20, prepaid 30 and payable 90 it is 90+30-100-20 = 0. Any rounding
         // difference in the document ends up here.
@@ -234,12 +228,11 @@ public class EinvoiceImport(string? schema = null)
     }
 
     /// <summary>
-    /// Našitanie PEPPOL ID z adresy 0
+    /// Načítanie PEPPOL ID z adresy 0
     /// </summary>
     private static async Task<string?> LoadPeppolId(Sql sql)
     {
-        var peppolId = await sql.FindStringAsync("SELECT dicdu FROM ADRESA WHERE xx='0'");
-        return peppolId;
+        return await sql.FindStringAsync("SELECT dicdu FROM ADRESA WHERE xx='0'");
     }
 
     /// <summary>
@@ -250,7 +243,7 @@ public class EinvoiceImport(string? schema = null)
         var archiveFilename = CreateArchiveFilename(archivedir, documentId, date);
         FileUtils.CheckDirectory(archiveFilename);
         File.WriteAllText(archiveFilename, xmlContent, Encoding.UTF8);
-        _logger?.LogInformation(("Doklad uložený do súboru " + archiveFilename));
+        _logger?.LogInformation("Doklad uložený do súboru " + archiveFilename);
         return archiveFilename;
     }
 
@@ -259,20 +252,20 @@ public class EinvoiceImport(string? schema = null)
     /// </summary>
     private async Task SaveFapToDatabase(Sql sql, FapModel fap)
     {
-        var dao = new FapService(er);
+        var dao = new FapService(_schema);
         await dao.Save(fap);
 
-        var e = new Map
+        var data = new Map
         {
             { "xh", fap.Head.xx! },
             { "log", $"Faktúra {fap.Head.df}/{fap.Head.faktc}, vytvorená {DateTime.Now}" },
         };
 
-        await UpdateFapimport(sql, fap.Head.efaid ?? string.Empty, e);
+        await UpdateFapimport(sql, fap.Head.efaid ?? string.Empty, data);
     }
 
     /// <summary>
-    /// Vytvorenie názvu XML archívneho doklad
+    /// Vytvorenie názvu XML archívneho dokladu
     /// </summary>
     private static string CreateArchiveFilename(string archivedir, string documentId, DateOnly date)
     {
@@ -517,8 +510,7 @@ public class EinvoiceImport(string? schema = null)
         };
 
         // The rate must equal the category percent exactly, and the first matching type wins.
-        var typDph = typyDph.Find(x => x.sadzba == tax.Percent && x.flg_dph == flg);
-        return typDph;
+        return typyDph.Find(x => x.sadzba == tax.Percent && x.flg_dph == flg);
     }
 
     /// <summary>
@@ -535,7 +527,7 @@ public class EinvoiceImport(string? schema = null)
             "1" => dZauct.ToString("yy", CultureInfo.InvariantCulture),
             "2" => dZauct.ToString("yyMM", CultureInfo.InvariantCulture),
             "3" => dZauct.ToString("yyyy", CultureInfo.InvariantCulture),
-            "4" => dZauct.ToString("yyyyMM", CultureInfo.InvariantCulture),
+            "4" => dZauct.ToString(Values.FMT_DATE_UO, CultureInfo.InvariantCulture),
             _ => string.Empty
         }) + cDfp.vcode;
 
@@ -577,7 +569,7 @@ public class EinvoiceImport(string? schema = null)
             var peppolId = await LoadPeppolId(sql);
 
             var documents = await sapi.ReceiveList(peppolId);
-            var message = ("Načítanie nových e-faktúr, počet dokladov " + documents.Count);
+            var message = "Načítanie nových e-faktúr, počet dokladov " + documents.Count;
             log.Add(message);
 
             _logger?.LogInformation(message);
@@ -650,7 +642,7 @@ public class EinvoiceImport(string? schema = null)
 
             var map = new Map
             {
-                { "confirmed", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) },
+                { "confirmed", DateTime.Now.ToString(Values.FMT_DATETIME_ISO, CultureInfo.InvariantCulture) },
             };
 
             await UpdateFapimport(sql, id!, map);
@@ -713,17 +705,17 @@ public class EinvoiceImport(string? schema = null)
                 // A slash in the supplier's invoice number would create subfolders, so it becomes
                 // "~". Supplier 123 with number FA/7 gives "123-yyyyMMdd-FA~7".
                 var faktDod = (fapin.ID.Value ?? string.Empty).Replace('/', '~');
-                var documentId = dic + "-" + issueDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "-" + faktDod;
+                var documentId = dic + "-" + issueDate.ToString(Values.FMT_DATE_DATA, CultureInfo.InvariantCulture) + "-" + faktDod;
 
-                var e = new Map
+                var key = new Map
                 {
                     { "xx", documentId },
                 };
 
-                var ex = await sql.FindLongAsync("SELECT count(*) FROM FAPIMPORT WHERE xx=:xx", e);
+                var exist = await sql.FindLongAsync("SELECT count(*) FROM FAPIMPORT WHERE xx=:xx", key);
                 // A document ID already imported moves the file into FAP/Error, overwriting a file
                 // of the same name there, and counts it as an error.
-                if (ex is not (null or 0))
+                if (exist is not (null or 0))
                 {
                     var fileErrorpath = Path.Combine(archdir, "FAP", "Error", Path.GetFileName(filename));
                     FileUtils.CheckDirectory(fileErrorpath);
@@ -746,8 +738,8 @@ public class EinvoiceImport(string? schema = null)
                         xx = documentId,
                         agent = cfg.EfaImpAgent,
                         sender = dic,
-                        created = issueDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
-                        confirmed = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
+                        created = issueDate.ToString(Values.FMT_DATE_ISO, CultureInfo.InvariantCulture),
+                        confirmed = DateTime.Now.ToString(Values.FMT_DATETIME_ISO, CultureInfo.InvariantCulture),
                         archivefile = filearch,
                     };
 
@@ -788,7 +780,6 @@ public class EinvoiceImport(string? schema = null)
             "WHERE firma=:firma and faktdod=:faktdod and d_zauct>(trunc(sysdate)-180)\r\n" +
             "ORDER BY d_zauct desc";
 
-        var fakt = await sql.FindStringAsync(sqlCheck, data);
-        return fakt;
+        return await sql.FindStringAsync(sqlCheck, data);
     }
 }

@@ -101,17 +101,17 @@ namespace TangramAppServer.EosFav
                 .Padding(4)
                 .Column(list =>
                 {
-                    var e = fav.Sup;
+                    var sup = fav.Sup;
                     var hdr = fav.Head;
 
                     // Null address parts become empty lines, so the block keeps its five-line
                     // height.
-                    AddRow("Dodávateľ", $"{e.nazov1}\n{e.nazov2}\n{e.ulica}\n{e.psc} {e.mesto}\n{e.stat}", true);
-                    AddRow("IČO", e.ico);
-                    AddRow("DIČ", e.dicdu);
+                    AddRow("Dodávateľ", $"{sup.nazov1}\n{sup.nazov2}\n{sup.ulica}\n{sup.psc} {sup.mesto}\n{sup.stat}", true);
+                    AddRow("IČO", sup.ico);
+                    AddRow("DIČ", sup.dicdu);
                     AddRow("IČ DPH", hdr.uicdph);
-                    AddRow("Telefón", e.telefon);
-                    AddRow("Mail", e.email);
+                    AddRow("Telefón", sup.telefon);
+                    AddRow("Mail", sup.email);
                     AddRow("Banka", fav.Fin.bankpob);
                     AddRow("BIC", fav.Fin.bankswift);
                     AddRow("IBAN", fav.Fin.bankiban);
@@ -121,7 +121,7 @@ namespace TangramAppServer.EosFav
                     AddRow("Splatnosť", FormatDateText(hdr.d_splatn), true);
                     AddRow("Dátum vyhotovenia", FormatDateText(hdr.d_vystav));
                     AddRow("Dátum dodania", FormatDateText(hdr.d_zdanpl));
-                    AddRow("EVČ dodávateľa liehu", e.lieh_evc);
+                    AddRow("EVČ dodávateľa liehu", sup.lieh_evc);
                     // With no incoterm and no text this prints a single space, since null
                     // concatenates as empty.
                     AddRow("Incoterm", hdr.incoterm + " " + hdr.ittext);
@@ -146,16 +146,16 @@ namespace TangramAppServer.EosFav
                 .Padding(4)
                 .Column(list =>
                 {
-                    var e = fav.Buy;
+                    var buy = fav.Buy;
                     var hdr = fav.Head;
 
-                    AddRow("Odberateľ", $"{e.nazov1}\n{e.nazov2}\n{e.ulica}\n{e.psc} {e.mesto}\n{e.stat}", true);
-                    AddRow("IČO", e.ico);
-                    AddRow("DIČ", e.dicdu);
+                    AddRow("Odberateľ", $"{buy.nazov1}\n{buy.nazov2}\n{buy.ulica}\n{buy.psc} {buy.mesto}\n{buy.stat}", true);
+                    AddRow("IČO", buy.ico);
+                    AddRow("DIČ", buy.dicdu);
                     AddRow("IČ DPH", hdr.icdph);
-                    AddRow("Pobočka", $"{e.delivery_company}\n{e.delivery_addr1}\n{e.delivery_addr2}\n{e.delivery_post} {e.delivery_city}\n{e.delivery_country}", true);
-                    AddRow("Telefón", e.telefon);
-                    AddRow("Mail", e.email);
+                    AddRow("Pobočka", $"{buy.delivery_company}\n{buy.delivery_addr1}\n{buy.delivery_addr2}\n{buy.delivery_post} {buy.delivery_city}\n{buy.delivery_country}", true);
+                    AddRow("Telefón", buy.telefon);
+                    AddRow("Mail", buy.email);
                     AddRow("Spôsob úhrady", SposobUhrady.GetLabel(hdr.sp_uhrady));
                     AddRow("Objednávka", hdr.objcis);
                     AddRow("Trasa", hdr.trasa);
@@ -257,7 +257,6 @@ namespace TangramAppServer.EosFav
                 .Padding(4)
                 .Column(list =>
                 {
-                    var e = fav.Buy;
                     var hdr = fav.Head;
 
                     list.Item().Row(r =>

@@ -33,29 +33,29 @@ public class FavService(string? schema = null)
     public async Task<FavModel> Load(string id)
     {
         using var sql = new Sql(schema);
-        var m = new FavModel();
-        if (!await sql.FindByIdAsync(m.Head, id))
+        var fav = new FavModel();
+        if (!await sql.FindByIdAsync(fav.Head, id))
             throw new KeyNotFoundException("Faktúra nenájdená v databáze, id=" + id);
 
         var key = new Map { { "xh", id } };
-        await sql.FindByIdAsync(m.Sup, "0");
-        await sql.FindByIdAsync(m.Buy, m.Head.firma);
-        await sql.FindByIdAsync(m.Dfv, m.Head.df);
-        await sql.FindByIdAsync(m.Fin, m.Head.c_kodbuctu);
-        if (m.Dfv.footer != null)
-            m.FooterText = await sql.FindStringAsync("SELECT text FROM C_TEXT WHERE xx=:xx", new Map { { "xx", m.Dfv.footer } });
+        await sql.FindByIdAsync(fav.Sup, "0");
+        await sql.FindByIdAsync(fav.Buy, fav.Head.firma);
+        await sql.FindByIdAsync(fav.Dfv, fav.Head.df);
+        await sql.FindByIdAsync(fav.Fin, fav.Head.c_kodbuctu);
+        if (fav.Dfv.footer != null)
+            fav.FooterText = await sql.FindStringAsync("SELECT text FROM C_TEXT WHERE xx=:xx", new Map { { "xx", fav.Dfv.footer } });
 
-        m.Dph = await sql.ReadRowsAsync<FavDphModel>(
+        fav.Dph = await sql.ReadRowsAsync<FavDphModel>(
             "SELECT r.*, f.df AS favxxdf, f.faktc AS favxxfaktc, f.d_zauct AS favxxdzauct FROM FAVROZUCT r LEFT JOIN FAV f ON f.xx=r.favxx WHERE r.xh=:xh ORDER BY r.xn", key);
-        m.Skladh = await sql.ReadRowsAsync<TangramLib.dbmodel.SKLADH>(
+        fav.Skladh = await sql.ReadRowsAsync<TangramLib.dbmodel.SKLADH>(
             "SELECT * FROM SKLADH WHERE xx IN (SELECT skladhxx FROM FAVROZUCT WHERE xh=:xh) ORDER BY druhdok, cdok", key);
-        m.Items = await sql.ReadRowsAsync<FavItemModel>(SelectItems, key);
+        fav.Items = await sql.ReadRowsAsync<FavItemModel>(SelectItems, key);
 
-        m.EdiAdresaCentrala = await sql.FindStringAsync("SELECT eanbuyer FROM EDIADRESA WHERE xx=:xx", new Map { { "xx", "0" } });
-        if (m.Head.pobocka != null)
-            m.EdiFirmaPobocka = await sql.FindStringAsync("SELECT eanpobocka FROM EDIFIRMY WHERE firma=:firma and pobocka=:pobocka",
-                new Map { { "firma", m.Head.firma }, { "pobocka", m.Head.pobocka } });
-        return m;
+        fav.EdiAdresaCentrala = await sql.FindStringAsync("SELECT eanbuyer FROM EDIADRESA WHERE xx=:xx", new Map { { "xx", "0" } });
+        if (fav.Head.pobocka != null)
+            fav.EdiFirmaPobocka = await sql.FindStringAsync("SELECT eanpobocka FROM EDIFIRMY WHERE firma=:firma and pobocka=:pobocka",
+                new Map { { "firma", fav.Head.firma }, { "pobocka", fav.Head.pobocka } });
+        return fav;
     }
 
     /// <summary>

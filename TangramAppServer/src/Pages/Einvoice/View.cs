@@ -78,7 +78,7 @@ public class View : PageModel
     {
         var doc = new PayBySquareDocument();
         doc.InvoiceId = ei.ID.Value;
-        doc.Payment.Amount = (decimal)ei.LegalMonetaryTotal.PayableAmount.Value;
+        doc.Payment.Amount = ei.LegalMonetaryTotal.PayableAmount.Value;
         // The due date is always left empty in the payment QR code.
         doc.Payment.PaymentDueDate = null;
         // Payment means and account are optional; null values pass through.
@@ -87,8 +87,7 @@ public class View : PageModel
         doc.Payment.Bic = ei.PaymentMeans?.PayeeFinancialAccount?.FinancialInstitutionBranch?.ID.Value;
         doc.BeneficiaryName = ei.AccountingSupplierParty.Party.PartyName?.Name;
 
-        var text = PayBySquareGenerator.GenerateString(doc);
-        return text;
+        return PayBySquareGenerator.GenerateString(doc);
     }
 
     private static string GenerateQr(string text)
@@ -98,8 +97,7 @@ public class View : PageModel
         using var data = generator.CreateQrCode(text, QRCodeGenerator.ECCLevel.Q);
         using var qrCode = new SvgQRCode(data);
         // Draws 3 pixels per QR module.
-        string svg = qrCode.GetGraphic(3);
-        return svg;
+        return qrCode.GetGraphic(3);
     }
 
 

@@ -333,7 +333,7 @@ internal static class Ubl
     public const string Cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
     public const string Cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
 
-    public static string? FormatDate(DateOnly? date) => date?.ToString(Values.FMT_DATE_ISO, CultureInfo.InvariantCulture);
+    public static string? FormatDate(DateOnly? date) => Values.FormatDateIso(date);
 
     /// <summary>Reads yyyy-MM-dd, ignoring an xsd:date time zone suffix (Z, +01:00).</summary>
     public static DateOnly? ParseDate(string? text) =>

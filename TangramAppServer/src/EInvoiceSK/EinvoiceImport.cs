@@ -705,7 +705,7 @@ public class EinvoiceImport(string? schema = null)
                 // A slash in the supplier's invoice number would create subfolders, so it becomes
                 // "~". Supplier 123 with number FA/7 gives "123-yyyyMMdd-FA~7".
                 var faktDod = (fapin.ID.Value ?? string.Empty).Replace('/', '~');
-                var documentId = dic + "-" + issueDate.ToString(Values.FMT_DATE_DATA, CultureInfo.InvariantCulture) + "-" + faktDod;
+                var documentId = dic + "-" + Values.FormatDateData(issueDate) + "-" + faktDod;
 
                 var key = new Map
                 {
@@ -738,7 +738,7 @@ public class EinvoiceImport(string? schema = null)
                         xx = documentId,
                         agent = cfg.EfaImpAgent,
                         sender = dic,
-                        created = issueDate.ToString(Values.FMT_DATE_ISO, CultureInfo.InvariantCulture),
+                        created = Values.FormatDateIso(issueDate),
                         confirmed = DateTime.Now.ToString(Values.FMT_DATETIME_ISO, CultureInfo.InvariantCulture),
                         archivefile = filearch,
                     };
